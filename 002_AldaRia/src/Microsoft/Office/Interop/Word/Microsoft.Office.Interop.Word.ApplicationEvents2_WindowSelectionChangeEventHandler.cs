@@ -1,0 +1,10 @@
+namespace Microsoft.Office.Interop.Word
+{
+
+    /// <summary>
+    /// ApplicationEvents2_WindowSelectionChangeEventHandler delegate
+    /// </summary>
+    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("00020905-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Word.ApplicationEvents2_WindowSelectionChangeEventHandler")]
+    public delegate void ApplicationEvents2_WindowSelectionChangeEventHandler([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] Selection Sel
+    );
+}
