@@ -42,8 +42,8 @@ namespace AldaRia.Ribbon
             this.nn_sentence = nn_sentence;
             this.nb_sentence = nb_sentence;
             this.type = type;
-            // Only _NOT_SET stays black and editable; every other type turns blue and protected.
-            if(type == NB_TEXT_TYPE._NOT_SET)
+            // Only Normal stays black and editable; every other type turns blue and protected.
+            if(type == NB_TEXT_TYPE.Normal)
             {
                 this.color = Color.Black;
             } else

@@ -219,6 +219,7 @@ namespace AldaRia.Ribbon
             this.labActivated.Size = new System.Drawing.Size(35, 13);
             this.labActivated.TabIndex = 9;
             this.labActivated.Text = "label1";
+            this.labActivated.Click += new System.EventHandler(this.btnAktivate_Click);
             // 
             // OversettPaneControl
             // 

@@ -96,7 +96,7 @@ namespace AldaRia.Ribbon
             labSpralmal.BackColor = c;
             cmbStraakmaal.BackColor = c;
             picOffOn.BackColor = c;
-            labActivated.ForeColor = System.Drawing.Color.FromArgb(col);
+            labActivated.BackColor = c;
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ namespace AldaRia.Ribbon
             // foreColor runs after buttonTextColor and also sets btnOversett.ForeColor, so the
             // button text ends up in the pane fore colour.
             foreColor(ThisAddIn.settings.settingsData.paneForeColor);
-            // backColor runs last and sets labActivated.ForeColor to the background colour.
+            // backColor runs last and also sets labActivated.BackColor to the background colour.
             backColor(ThisAddIn.settings.settingsData.paneBackColor);
             // Setting Width raises Resize, which records the width and flags a config save if it
             // differs.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Microsoft.Office.Interop.Word;
-using AldaRia.Properties;
 using Range = Microsoft.Office.Interop.Word.Range;
 
 namespace AldaRia.Ribbon

@@ -1,7 +1,5 @@
 using System.Net.Http;
-using Microsoft.Office.Tools.Ribbon;
 using AldaRia.Data;
-using ND.License;
 using Serilog;
 namespace AldaRia.Ribbon
 {

@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics.Eventing.Reader;
-using ND_License;
 
 namespace AldaRia.Utils
 {
@@ -29,6 +28,7 @@ namespace AldaRia.Utils
 
                 configData = new ConfigData();
                 configData.spraakmaals = new string[] { "Moderat nynorsk", "Konservativ nynorsk", "Radikal nynorsk" };
+                configData.spraakmaalsavail = new string[] { "Moderat nynorsk", "Konservativ nynorsk", "Radikal nynorsk" };
                 configData.currentspraakmaal = "Moderat nynorsk";
                 configData.host = "https://translate.example";
                 // For the GALBEMEX build the host is forced after loading too, so a saved file

@@ -61,7 +61,7 @@ namespace AldaRia.Utils
                     ThisAddIn.logger.Information("request Text:<" + tal[i].nb_sentence + ">");
                     // Only text pieces longer than one character are sent; links and short pieces
                     // keep their own text.
-                    if (tal[i].type == TextAndLinks.Type.txt && tal[i].nb_sentence.Length > 1)
+                    if (tal[i].type == NB_TEXT_TYPE.Normal && tal[i].nb_sentence.Length > 1)
                     {
 
                         // A trailing newline is added to each request and newlines in the reply
@@ -72,14 +72,12 @@ namespace AldaRia.Utils
                         {
                             BMtext = tal[i].nb_sentence;
                         }
-                        // result gets the whole source text again for every piece, so it is not
-                        // the translation.
-                        result += anytext;
+                        result += BMtext;
                     }
                     else
                     {
                         BMtext = tal[i].nb_sentence;
-                        result += anytext;
+                        result += BMtext;
                     }
                     tal[i].nb_sentence = tal[i].nb_sentence.Replace("\r", "");
                     tal[i] = new TextAndLinks(tal[i].nb_sentence, tal[i].type, tal[i].start, tal[i].end, BMtext);
@@ -158,7 +156,7 @@ namespace AldaRia.Utils
                     {
                         if (!ltm[i].bm_words[k].ignore)
                         {
-                            if (ltm[i].type == TextAndLinks.Type.txt)
+                            if (ltm[i].type == NB_TEXT_TYPE.Normal)
                             {
                                 String old1 = ltm[i].bm_words[k].word;
                                 // On reaching the first source word, all remaining translated

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.IO;
-using AldaRia.Steps;
 
 namespace AldaRia.Utils
 {

@@ -1,4 +1,3 @@
-using ND_License;
 using System;
 using System.IO;
 using System.Linq;

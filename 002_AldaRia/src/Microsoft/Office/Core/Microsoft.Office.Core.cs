@@ -5,7 +5,6 @@ namespace Microsoft.Office.Core
     /// IRibbonExtensibility interface
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("000C0396-0000-0000-C000-000000000046")]
     public interface IRibbonExtensibility
     {
@@ -23,7 +22,6 @@ namespace Microsoft.Office.Core
     /// IRibbonUI interface
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("000C03A7-0000-0000-C000-000000000046")]
     public interface IRibbonUI
     {
@@ -34,5 +32,26 @@ namespace Microsoft.Office.Core
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(2)]
         void InvalidateControl([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string ControlID);
+    }
+
+    /// <summary>
+    /// IRibbonControl interface
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("000C0395-0000-0000-C000-000000000046")]
+    public interface IRibbonControl
+    {
+
+        /// <summary>
+        /// Id property
+        /// </summary>
+        [global::System.Runtime.InteropServices.DispIdAttribute(1)]
+        string Id
+        {
+            [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [global::System.Runtime.InteropServices.DispIdAttribute(1)]
+            get;
+        }
     }
 }

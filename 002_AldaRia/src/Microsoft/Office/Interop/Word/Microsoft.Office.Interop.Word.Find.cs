@@ -5,7 +5,6 @@ namespace Microsoft.Office.Interop.Word
     /// Find interface
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("000209B0-0000-0000-C000-000000000046")]
     public interface Find
     {

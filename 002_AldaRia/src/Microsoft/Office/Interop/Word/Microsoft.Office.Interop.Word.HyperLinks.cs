@@ -5,10 +5,9 @@ namespace Microsoft.Office.Interop.Word
     /// Hyperlinks interface
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("0002099C-0000-0000-C000-000000000046")]
     [global::System.Reflection.DefaultMemberAttribute("Item")]
-    public interface Hyperlinks : System.Collections.IEnumerable
+    public interface Hyperlinks : global::System.Collections.IEnumerable
     {
 
         /// <summary>

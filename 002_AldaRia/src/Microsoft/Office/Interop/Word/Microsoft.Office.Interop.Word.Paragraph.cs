@@ -5,7 +5,6 @@ namespace Microsoft.Office.Interop.Word
     /// Paragraph interface
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("00020957-0000-0000-C000-000000000046")]
     [global::System.Reflection.DefaultMemberAttribute("Range")]
     public interface Paragraph

@@ -5,9 +5,8 @@ namespace Microsoft.Office.Interop.Word
     /// Paragraphs interface
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("00020958-0000-0000-C000-000000000046")]
-    public interface Paragraphs : System.Collections.IEnumerable
+    public interface Paragraphs : global::System.Collections.IEnumerable
     {
 
         /// <summary>
