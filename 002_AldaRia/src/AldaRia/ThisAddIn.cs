@@ -40,7 +40,8 @@ namespace AldaRia
         public void ThisAddIn_Startup(object sender, EventArgs e)
         {
             Globals.ThisAddIn = this;
-            string addInFolder = Path.GetDirectoryName(typeof(ThisAddIn).Assembly.Location);
+            // CodeBase, not Location: the host may run a shadow copy of the add-in.
+            string addInFolder = Path.GetDirectoryName(new Uri(typeof(ThisAddIn).Assembly.CodeBase).LocalPath);
             settings = new Settings(Path.Combine(addInFolder, "settings.json"));
             string configFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AldaRia");
             Directory.CreateDirectory(configFolder);

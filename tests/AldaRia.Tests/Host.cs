@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Security;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using WordHost;
+
+namespace AldaRia.Tests
+{
+    /// <summary>
+    /// Starts the add-in as the README's start command does: WordHost's Application stand-in with
+    /// a .docx open, and its window, which loads the add-in. Each start gets its own config folder.
+    /// </summary>
+    public static class Host
+    {
+        public static string ConfigFolder;
+
+        public static string NewConfigFolder()
+        {
+            var xdg = Path.Combine(Path.GetTempPath(), "aldaria-" + Guid.NewGuid());
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdg);
+            ConfigFolder = Path.Combine(xdg, "AldaRia");
+            return ConfigFolder;
+        }
+
+        public static HostWindow Start(string docx = null)
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var app = new WordApplication();
+            if (docx == null)
+            {
+                app.NewDocument();
+            }
+            else
+            {
+                object file = docx;
+                app.Documents.Open(file);
+            }
+            var window = new HostWindow(app);
+            window.Show();
+            Application.DoEvents();
+            return window;
+        }
+
+        /// <summary>
+        /// Writes a .docx whose paragraphs are the given texts; "[text](url)" becomes a hyperlink.
+        /// </summary>
+        public static string Docx(params string[] paragraphs)
+        {
+            var path = Path.Combine(Path.GetTempPath(), "aldaria-" + Guid.NewGuid().ToString("N").Substring(0, 8), "tekst.docx");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            var body = string.Concat(paragraphs.Select(p => "<w:p>" + Regex.Replace(SecurityElement.Escape(p),
+                @"\[([^\]]+)\]\(([^)]+)\)|([^\[]+)",
+                m => m.Groups[3].Success ? run(m.Groups[3].Value) : "<w:hyperlink r:id=\"l\">" + run(m.Groups[1].Value) + "</w:hyperlink>") + "</w:p>"));
+            using (var zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            {
+                write(zip, "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/></Types>");
+                write(zip, "word/document.xml", "<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><w:body>" + body + "</w:body></w:document>");
+            }
+            return path;
+        }
+
+        private static string run(string text)
+        {
+            return "<w:r><w:t xml:space=\"preserve\">" + text + "</w:t></w:r>";
+        }
+
+        private static void write(ZipArchive zip, string name, string xml)
+        {
+            using (var writer = new StreamWriter(zip.CreateEntry(name).Open()))
+            {
+                writer.Write(xml);
+            }
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+    }
+}
