@@ -65,6 +65,7 @@ namespace WordHost
 
             app.ActiveDocumentChanged += (s, e) => showDocument();
             showDocument();
+            Shown += documentChanged;
             FormClosed += (s, e) => AddIn.ThisAddIn_Shutdown(this, EventArgs.Empty);
         }
 
@@ -145,6 +146,7 @@ namespace WordHost
         {
             var selection = shown.Selected;
             int start = selection.Start, end = selection.End;
+            view.ReadOnly = false;
             view.Text = shown.Text.Replace('\r', '\n');
             foreach (var link in shown.Links)
             {
@@ -152,6 +154,7 @@ namespace WordHost
                 view.SelectionColor = Color.Blue;
                 view.SelectionFont = new Font(view.Font, FontStyle.Underline);
             }
+            view.ReadOnly = true;
             view.Select(start, end - start);
         }
 
