@@ -5,6 +5,8 @@ using System.Linq;
 using System.Security;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using AldaRia.Utils;
+using Newtonsoft.Json.Linq;
 using WordHost;
 
 namespace AldaRia.Tests
@@ -25,8 +27,25 @@ namespace AldaRia.Tests
             return ConfigFolder;
         }
 
+        /// <summary>
+        /// A config.json like stubs/config.json, pointed at the given host and port.
+        /// </summary>
+        public static void Config(string host, int port, bool automatisk = false)
+        {
+            Directory.CreateDirectory(NewConfigFolder());
+            var config = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.json")));
+            config["host"] = host;
+            config["port"] = port.ToString();
+            config["automatisk"] = automatisk;
+            File.WriteAllText(Path.Combine(ConfigFolder, "config.json"), config.ToString());
+        }
+
         public static HostWindow Start(string docx = null)
         {
+            // A new Word process starts with these as the add-in's code initialises them.
+            ThisAddIn.hostIsUp = false;
+            ApiProcess.hostUpErrDialogShow = true;
+            ContextUtils.currentrange = null;
             WindowsFormsSynchronizationContext.AutoInstall = false;
             var app = new WordApplication();
             if (docx == null)
@@ -73,6 +92,32 @@ namespace AldaRia.Tests
             {
                 writer.Write(xml);
             }
+        }
+
+        /// <summary>
+        /// Closes the next dialog of type T that opens while the caller blocks in it, and tells
+        /// the dialog's title and texts.
+        /// </summary>
+        public static Func<string> CloseDialog<T>(DialogResult result = DialogResult.OK) where T : Form
+        {
+            string seen = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                seen = dialog.Text + "|" + string.Join("|", all(dialog).Select(c => c.Text));
+                dialog.DialogResult = result;
+                dialog.Close();
+            };
+            timer.Start();
+            return () => { timer.Stop(); return seen; };
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> all(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
