@@ -74,6 +74,11 @@ namespace TranslateServer
                 byte[] result = File.ReadAllBytes(output);
                 File.Delete(input);
                 File.Delete(output);
+                if (result.Length == 0)
+                {
+                    reply(context, 422, error(422, "Not a .docx", "apertium could not read the file."));
+                    return;
+                }
                 context.Response.ContentType = "application/vnd.openxmlformats-officedocument.wordprocessingml.document";
                 context.Response.OutputStream.Write(result, 0, result.Length);
                 context.Response.Close();

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
 
@@ -75,9 +76,18 @@ namespace WordHost
         /// <summary>Reads a .docx and makes it the active, shown document.</summary>
         public Document Open(ref object FileName, ref object ConfirmConversions, ref object ReadOnly, ref object AddToRecentFiles, ref object PasswordDocument, ref object PasswordTemplate, ref object Revert, ref object WritePasswordDocument, ref object WritePasswordTemplate, ref object Format, ref object Encoding, ref object Visible, ref object OpenAndRepair, ref object DocumentDirection, ref object NoEncodingDialog, ref object XMLTransform)
         {
-            var doc = WordDocument.Load((string)FileName);
-            Add(doc);
-            return doc;
+            // Word takes Windows paths, and shows a document that is open already.
+            string path = Path.GetFullPath(((string)FileName).Replace('\\', Path.DirectorySeparatorChar));
+            var doc = list.Find(d => d.FullName == path);
+            if (doc == null)
+            {
+                Add(WordDocument.Load(path));
+            }
+            else
+            {
+                app.Activate(doc);
+            }
+            return app.Active;
         }
     }
 

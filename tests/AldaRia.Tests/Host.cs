@@ -115,6 +115,27 @@ namespace AldaRia.Tests
             return () => { timer.Stop(); return seen; };
         }
 
+        /// <summary>
+        /// Answers the next file dialog as a user does: types the path and presses Open, or
+        /// presses Cancel when the path is null.
+        /// </summary>
+        public static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Open");
+                if (dialog == null) return;
+                timer.Stop();
+                if (path != null)
+                {
+                    all(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                }
+                all(dialog).OfType<Button>().First(b => b.Text == (path == null ? "Cancel" : "Open")).PerformClick();
+            };
+            timer.Start();
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> all(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));

@@ -250,6 +250,9 @@ namespace AldaRia.Utils
                 // The multipart part is named "file" and gets the file name without its extension.
                 formData.Add(httpContent, "file", System.IO.Path.GetFileNameWithoutExtension(filename));
                 response = await client.PostAsync(url, (HttpContent)formData);
+                // Closes the file, as .NET Framework's HttpClient does after sending; Mono's keeps
+                // it open, and the file could not be opened again.
+                formData.Dispose();
                 if (!response.IsSuccessStatusCode)
                 {
                     // Content is logged as an object, so this shows its type, not the response
