@@ -100,19 +100,36 @@ namespace AldaRia.Tests
         /// </summary>
         public static Func<string> CloseDialog<T>(DialogResult result = DialogResult.OK) where T : Form
         {
+            return WhenOpen(f => f is T, dialog =>
+            {
+                dialog.DialogResult = result;
+                dialog.Close();
+            });
+        }
+
+        /// <summary>
+        /// Acts on the next form that opens and fits, as a user would while the caller blocks in
+        /// it; tells the form's title and texts as they were when it opened.
+        /// </summary>
+        public static Func<string> WhenOpen(Func<Form, bool> which, Action<Form> act)
+        {
             string seen = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && which(f));
                 if (dialog == null) return;
                 timer.Stop();
-                seen = dialog.Text + "|" + string.Join("|", all(dialog).Select(c => c.Text));
-                dialog.DialogResult = result;
-                dialog.Close();
+                seen = Texts(dialog);
+                act(dialog);
             };
             timer.Start();
             return () => { timer.Stop(); return seen; };
+        }
+
+        public static string Texts(Form form)
+        {
+            return form.Text + "|" + string.Join("|", all(form).Select(c => c.Text));
         }
 
         /// <summary>
@@ -121,19 +138,19 @@ namespace AldaRia.Tests
         /// </summary>
         public static void AnswerFileDialog(string path)
         {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            WhenOpen(f => f.Text == "Open", dialog =>
             {
-                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Open");
-                if (dialog == null) return;
-                timer.Stop();
                 if (path != null)
                 {
                     all(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 }
-                all(dialog).OfType<Button>().First(b => b.Text == (path == null ? "Cancel" : "Open")).PerformClick();
-            };
-            timer.Start();
+                Press(dialog, path == null ? "Cancel" : "Open");
+            });
+        }
+
+        public static void Press(Form form, string button)
+        {
+            all(form).OfType<Button>().First(b => b.Text == button).PerformClick();
         }
 
         private static System.Collections.Generic.IEnumerable<Control> all(Control parent)
