@@ -75,7 +75,7 @@ namespace WordHost
         public Dictionary<string, Button> Buttons { get; } = new Dictionary<string, Button>();
 
         /// <summary>The text's context menu, as the add-in's Ribbon XML makes it.</summary>
-        public ContextMenuStrip ContextMenu { get { return view.ContextMenuStrip; } }
+        public ContextMenuStrip TextContextMenu { get { return view.ContextMenuStrip; } }
 
         private void dock(CustomTaskPane pane)
         {

@@ -20,7 +20,7 @@ namespace AldaRia.Tests
             Assert.Equal(new[] { "Moderat nynorsk", "Konservativ nynorsk", "Radikal nynorsk" }, Host.Find<ComboBox>(ThisAddIn.activeOversettPane, "cmbStraakmaal").Items.Cast<string>());
             Assert.Equal("Bokmål", Host.Find<GroupBox>(ThisAddIn.activeOversettPane, "groupBox1").Text);
             Assert.Equal(new[] { "Oversett", "Skjul panel", "Oversett dokument", "Oversett fil", "Innstillinger" }, window.Buttons.Values.Select(b => b.Text));
-            Assert.Equal("Oversett", window.ContextMenu.Items[0].Text);
+            Assert.Equal("Oversett", window.TextContextMenu.Items[0].Text);
             window.Close();
         }
 

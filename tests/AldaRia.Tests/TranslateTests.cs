@@ -54,7 +54,7 @@ namespace AldaRia.Tests
             Host.Config("http://localhost", server.Port);
             var window = Host.Start(Host.Docx("Jeg har ikke sett huset.", "Vi kommer ikke i morgen."));
             document(window).Select(30, 30);
-            window.ContextMenu.Items[0].PerformClick();
+            window.TextContextMenu.Items[0].PerformClick();
             Assert.Equal("Vi kommer ikke i morgen.", box("txtBokmaal").Text.Trim());
             Assert.StartsWith("Me kjem ikkje i morgon.", box("txtNynorsk").Text);
             window.Close();
