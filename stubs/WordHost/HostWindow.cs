@@ -22,7 +22,7 @@ namespace WordHost
         private readonly IRibbonExtensibility ribbon;
         private readonly RichTextBox view = new RichTextBox();
         private readonly FlowLayoutPanel ribbonBar = new FlowLayoutPanel();
-        private readonly Dictionary<string, Button> labelled = new Dictionary<string, Button>();
+        private readonly Dictionary<string, XElement> labelled = new Dictionary<string, XElement>();
 
         public HostWindow(WordApplication app)
         {
@@ -95,7 +95,7 @@ namespace WordHost
             Buttons[id] = button;
             if (element.Attribute("getLabel") != null)
             {
-                labelled[id] = button;
+                labelled[id] = element;
             }
             return button;
         }
@@ -123,10 +123,9 @@ namespace WordHost
 
         public void InvalidateControl(string ControlID)
         {
-            if (labelled.TryGetValue(ControlID, out Button button))
+            if (labelled.TryGetValue(ControlID, out XElement element))
             {
-                var element = XDocument.Parse(ribbon.GetCustomUI("Microsoft.Word.Document")).Descendants().First(e => (string)e.Attribute("id") == ControlID);
-                button.Text = label(element);
+                Buttons[ControlID].Text = label(element);
             }
         }
 
