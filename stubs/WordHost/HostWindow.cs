@@ -104,7 +104,10 @@ namespace WordHost
             return element.Attribute("getLabel") != null ? (string)callback(element, "getLabel") : (string)element.Attribute("label");
         }
 
-        /// <summary>Calls the ribbon's method named by the attribute, as Office does.</summary>
+        /// <summary>
+        /// Calls the ribbon's method named by the attribute, as Office does: what it throws is
+        /// written to standard error, and Word goes on.
+        /// </summary>
         private object callback(XElement element, string attribute, object argument = null)
         {
             string name = (string)element.Attribute(attribute);
@@ -115,8 +118,8 @@ namespace WordHost
             }
             catch (TargetInvocationException e)
             {
-                global::System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
+                Console.Error.WriteLine(e.InnerException);
+                return null;
             }
         }
 

@@ -13,6 +13,8 @@ namespace WordHost
             // Office calls the add-in without a WinForms SynchronizationContext; the add-in waits
             // on .Result of async calls, which would deadlock under one.
             WindowsFormsSynchronizationContext.AutoInstall = false;
+            // Word goes on when a handler of the add-in's pane or dialogs throws.
+            System.Windows.Forms.Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
             var app = new WordApplication();
             if (args.Length > 0)
             {

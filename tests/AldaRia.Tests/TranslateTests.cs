@@ -1,5 +1,7 @@
 using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using AldaRia.Ribbon;
@@ -144,6 +146,23 @@ namespace AldaRia.Tests
             dialog = Host.CloseDialog<AlertBox>();
             window.Buttons["btnOversett"].PerformClick();
             Assert.Null(dialog());
+            window.Close();
+        }
+
+        [Fact]
+        public void ClosedServicePortLeavesWordTheTextAndTheSelectionInThePane()
+        {
+            var closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            Host.Config("http://localhost", ((IPEndPoint)closed.LocalEndpoint).Port);
+            closed.Stop();
+            var window = Host.Start(Host.Docx("Jeg har ikke sett huset."));
+            var doc = document(window);
+            doc.Select(0, 24);
+            window.Buttons["btnOversett"].PerformClick();
+            Assert.True(window.Visible);
+            Assert.Equal("Jeg har ikke sett huset.\r", doc.Text);
+            Assert.Equal("Jeg har ikke sett huset.", box("txtBokmaal").Text);
             window.Close();
         }
     }
