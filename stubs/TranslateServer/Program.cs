@@ -70,7 +70,7 @@ namespace TranslateServer
                 }
                 string input = Path.GetTempFileName() + ".docx", output = Path.GetTempFileName() + ".docx";
                 File.WriteAllBytes(input, docx);
-                apertium("-f docx nob-nno \"" + input + "\" \"" + output + "\"", null);
+                apertium("-u -f docx nob-nno \"" + input + "\" \"" + output + "\"", null);
                 byte[] result = File.ReadAllBytes(output);
                 File.Delete(input);
                 File.Delete(output);

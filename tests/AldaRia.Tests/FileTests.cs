@@ -39,13 +39,13 @@ namespace AldaRia.Tests
         [Fact]
         public void ThisDocumentIsTranslatedIntoACopyBesideItAndBothAreOpen()
         {
-            var docx = Host.Docx("Jeg har ikke sett huset.");
+            var docx = Host.Docx("Jeg har ikke sett huset. Skriv til kari@test.no.");
             var window = Host.Start(docx);
             window.Buttons["btnOversettDokument"].PerformClick();
-            Assert.Contains("Eg har ikkje sett huset.", translation(docx));
+            Assert.Contains("Eg har ikkje sett huset. Skriv til kari@test.no.", translation(docx));
             Assert.Equal(2, app(window).Documents.Count);
             Assert.StartsWith("tekst_Moderat_nynorsk_", app(window).Active.Name);
-            Assert.Equal("Eg har ikkje sett huset.\r", app(window).Active.Text);
+            Assert.Equal("Eg har ikkje sett huset. Skriv til kari@test.no.\r", app(window).Active.Text);
             window.Close();
         }
 
