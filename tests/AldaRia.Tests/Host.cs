@@ -64,6 +64,37 @@ namespace AldaRia.Tests
         }
 
         /// <summary>
+        /// Clicks as Word's UI thread would with a forms synchronization context installed: that
+        /// thread blocks in the click, so nothing posted back to it could run. Tells how many
+        /// continuations were posted to it (here they run elsewhere, so the test goes on).
+        /// </summary>
+        public static int PostsBackDuring(Action click)
+        {
+            var context = new UiThreadContext();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            try
+            {
+                click();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            }
+            return context.Posts;
+        }
+
+        private class UiThreadContext : System.Threading.SynchronizationContext
+        {
+            public int Posts;
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state)
+            {
+                System.Threading.Interlocked.Increment(ref Posts);
+                base.Post(d, state);
+            }
+        }
+
+        /// <summary>
         /// Writes a .docx whose paragraphs are the given texts; "[text](url)" becomes a hyperlink.
         /// </summary>
         public static string Docx(params string[] paragraphs)

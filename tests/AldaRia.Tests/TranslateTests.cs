@@ -38,7 +38,7 @@ namespace AldaRia.Tests
             var window = Host.Start(Host.Docx("Jeg har ikke sett huset. Les [nettsiden](https://example.no) og ola@example.no i dag."));
             var doc = document(window);
             doc.Select(0, doc.Text.Length - 1);
-            window.Buttons["btnOversett"].PerformClick();
+            Assert.Equal(0, Host.PostsBackDuring(window.Buttons["btnOversett"].PerformClick));
             var nynorsk = box("txtNynorsk");
             Assert.Equal("Jeg har ikke sett huset. Les nettsiden og ola@example.no i dag.", box("txtBokmaal").Text);
             Assert.StartsWith("Eg har ikkje sett huset. Les", nynorsk.Text);

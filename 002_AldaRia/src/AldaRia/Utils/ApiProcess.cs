@@ -40,7 +40,7 @@ namespace AldaRia.Utils
             {
                 try
                 {
-                    await HttpsWebRequest.NDApyRequest(trReq);
+                    await HttpsWebRequest.NDApyRequest(trReq).ConfigureAwait(false);
                 }
                 catch (Exception ex)
                 {

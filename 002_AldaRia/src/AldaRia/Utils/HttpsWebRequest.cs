@@ -30,7 +30,7 @@ namespace AldaRia.Utils
                 // The text is URL-encoded and "%0A*", an encoded newline followed by "*", is
                 // appended after it.
                 String myuri = trReq.host + ":" + trReq.port + "/translateText?stilmal=" + trReq.spraakmaal + "&q=" + WebUtility.UrlEncode(trReq.text) + "%0A*";
-                byte[] buffer = await (await client.GetAsync(myuri)).Content.ReadAsByteArrayAsync();
+                byte[] buffer = await (await client.GetAsync(myuri).ConfigureAwait(false)).Content.ReadAsByteArrayAsync().ConfigureAwait(false);
 
                 string line = Encoding.UTF8.GetString(buffer, 0, buffer.Length);
                 ApyTranslated Apyt = JsonConvert.DeserializeObject<ApyTranslated>(line);

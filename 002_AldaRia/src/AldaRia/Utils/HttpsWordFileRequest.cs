@@ -249,7 +249,7 @@ namespace AldaRia.Utils
             {
                 // The multipart part is named "file" and gets the file name without its extension.
                 formData.Add(httpContent, "file", System.IO.Path.GetFileNameWithoutExtension(filename));
-                response = await client.PostAsync(url, (HttpContent)formData);
+                response = await client.PostAsync(url, (HttpContent)formData).ConfigureAwait(false);
                 // Closes the file, as .NET Framework's HttpClient does after sending; Mono's keeps
                 // it open, and the file could not be opened again.
                 formData.Dispose();
@@ -266,7 +266,7 @@ namespace AldaRia.Utils
                 ThisAddIn.logger.Debug(string.Format("Exception: Message{0}\n Inner:{1}", (object)ex.Message, (object)ex.InnerException));
                 return (Stream)null;
             }
-            return await response.Content.ReadAsStreamAsync();
+            return await response.Content.ReadAsStreamAsync().ConfigureAwait(false);
         }
     }
 }
