@@ -95,6 +95,13 @@ namespace AldaRia.Tests
             Assert.Equal(new[] { "Eg", "har", "aldri", "sett", "huset" }, ts[0].nn_words.Select(w => w.word));
             Assert.Equal(25, ts[1].start_pos);
             Assert.Equal(25, ts[1].bm_words[0].pos);
+
+            // The separators merged away: the parts there are replace their entries, the rest keep theirs.
+            tal = source();
+            tal.Add(new TextAndLinks("Slutt.", NB_TEXT_TYPE.Normal, 38, 44, "Slutt."));
+            ts = TextUtils.splitTal(tal, "Eg har aldri sett huset. Det er stort. Slutt.");
+            Assert.Equal("Slutt.", tal[1].nn_sentence);
+            Assert.Equal(3, ts.Count);
         }
 
         [Fact]

@@ -17,10 +17,10 @@ namespace AldaRia.Ribbon
             {
                 if (ThisAddIn.nnTextManuelChanged == true)
                 {
-                    // The '¦'-separated text must hold at least tal.Count parts; part ix replaces
-                    // nn_sentence of entry ix.
+                    // Part ix of the '¦'-separated text replaces nn_sentence of entry ix; entries
+                    // beyond the last part keep their own.
                     String[] sp = nntext.Split('¦');
-                    for(int ix=0;ix<tal.Count;ix++)
+                    for(int ix=0;ix<tal.Count && ix<sp.Length;ix++)
                     {
                         tal[ix].nn_sentence = sp[ix];
                     }
