@@ -41,7 +41,7 @@ namespace AldaRia.Tests
         {
             var docx = Host.Docx("Jeg har ikke sett huset. Skriv til kari@test.no.");
             var window = Host.Start(docx);
-            window.Buttons["btnOversettDokument"].PerformClick();
+            Assert.Equal(0, Host.PostsBackDuring(window.Buttons["btnOversettDokument"].PerformClick));
             Assert.Contains("Eg har ikkje sett huset. Skriv til kari@test.no.", translation(docx));
             Assert.Equal(2, app(window).Documents.Count);
             Assert.StartsWith("tekst_Moderat_nynorsk_", app(window).Active.Name);
@@ -64,12 +64,18 @@ namespace AldaRia.Tests
         public void ChosenFileIsTranslatedBesideItAndCancelSendsNothing()
         {
             var window = Host.Start();
-            var docx = Host.Docx("Vi kommer ikke i morgen.");
+            var made = Host.Docx("Vi kommer ikke i morgen.");
+            // A folder whose name holds "docx" too: only the file's extension takes the suffix.
+            var docx = Path.Combine(Path.GetDirectoryName(made), "gamle-docx", "tekst.docx");
+            Directory.CreateDirectory(Path.GetDirectoryName(docx));
+            File.Move(made, docx);
             Host.AnswerFileDialog(null);
             window.Buttons["btnOversettFil"].PerformClick();
             Assert.Null(translation(docx));
             Host.AnswerFileDialog(docx);
-            window.Buttons["btnOversettFil"].PerformClick();
+            var error = Host.CloseDialog<AlertBox>();
+            Assert.Equal(0, Host.PostsBackDuring(window.Buttons["btnOversettFil"].PerformClick));
+            Assert.Null(error());
             Assert.Contains("Me kjem ikkje i morgon.", translation(docx));
             Assert.Equal(3, app(window).Documents.Count);
             Assert.StartsWith("tekst_Moderat_nynorsk_", app(window).Active.Name);

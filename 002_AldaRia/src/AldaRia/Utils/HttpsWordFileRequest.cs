@@ -60,9 +60,8 @@ namespace AldaRia.Utils
             string tempPath = System.IO.Path.GetTempPath() + System.Guid.NewGuid().ToString() + ".docx"; ;
             string pathforOut = application.ActiveDocument.FullName;
             string dir = System.IO.Path.GetDirectoryName(pathforOut);
-            // The pattern is a regex, so the dot matches any character and every match in the name
-            // is replaced, not only the extension.
-            Regex re = new Regex(".docx", RegexOptions.IgnoreCase);
+            // Only the ".docx" extension at the end of the name is replaced.
+            Regex re = new Regex(@"\.docx$", RegexOptions.IgnoreCase);
             // Example: "Moderat nynorsk" at 14:05:09 on 3 March 2024 gives
             // "_Moderat_nynorsk_03-03-2024_140509.docx" in place of ".docx".
             string insert_txt = "_" + stilmal.Replace(' ', '_') + "_" + t.ToString("MM-dd-yyyy_HHmmss") + ".docx";
@@ -185,7 +184,7 @@ namespace AldaRia.Utils
                     DateTime t = DateTime.Now;
 
                    
-                    Regex re = new Regex(".docx",RegexOptions.IgnoreCase);
+                    Regex re = new Regex(@"\.docx$",RegexOptions.IgnoreCase);
                     string insert_txt = "_"+ stilmal.Replace(' ','_') + "_" + t.ToString("MM-dd-yyyy_HHmmss") + ".docx";
                     // The translated file is written next to the chosen file under the same name
                     // with the suffix in place of ".docx".
