@@ -25,6 +25,8 @@ namespace AldaRia.Tests
             Host.Config("http://localhost", 2737);
             var config = JObject.Parse(File.ReadAllText(configFile()));
             config["spraakmaals"] = new JArray("Moderat nynorsk", "Konservativ nynorsk");
+            // An available standard whose name holds an active one's is not active itself.
+            config["spraakmaalsavail"] = new JArray("Moderat nynorsk", "Konservativ nynorsk", "Radikal nynorsk", "Moderat nynorsk 2012");
             File.WriteAllText(configFile(), config.ToString());
             var window = Host.Start();
             var opened = Host.WhenOpen(f => f is FrmSettings, act);
@@ -58,7 +60,7 @@ namespace AldaRia.Tests
                 choose(dialog, "listBox2", 1, "btnDefault");
                 Host.Find<Button>(dialog, "btnOk").PerformClick();
             });
-            Assert.Equal(new[] { "Radikal nynorsk" }, available);
+            Assert.Equal(new[] { "Radikal nynorsk", "Moderat nynorsk 2012" }, available);
             Assert.Equal(new[] { "Moderat nynorsk - Standard", "Konservativ nynorsk" }, active);
             var saved = JObject.Parse(File.ReadAllText(configFile()));
             Assert.Equal(new[] { "Moderat nynorsk", "Radikal nynorsk" }, saved["spraakmaals"].ToObject<string[]>());

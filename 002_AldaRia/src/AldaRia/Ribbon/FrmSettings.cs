@@ -104,9 +104,8 @@ namespace AldaRia.Ribbon {
             listBox2.DisplayMember = "show";
 
             foreach (string samal in spAvail) {
-                // A style counts as active when its name contains any active entry, not only on an
-                // exact match.
-                if (spActive.Any(samal.Contains)) {
+                // A style counts as active only when an active entry has its exact name.
+                if (spActive.Contains(samal)) {
                     // The default is marked only in the shown text. The "stilmal" column keeps the
                     // bare name that the click handlers read and compare with def.
                     string tekst = samal == def ? " - Standard" : "";
