@@ -291,7 +291,7 @@ namespace AldaRia.Ribbon
         /// <param name="a">if set to <c>true</c> [a].</param>
         public void setCopy(bool a)
         {
-            chkAuto.Checked = a;
+            ThisAddIn.config.configData.copy = a;
         }
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace AldaRia.Ribbon
         private void chkCopy_CheckedChanged(object sender, EventArgs e)
         {
             ThisAddIn.config.save = true;
-            ThisAddIn.config.configData.copy = chkAuto.Checked;
+            ThisAddIn.config.configData.copy = ((CheckBox)sender).Checked;
         }
 
         /// <summary>
