@@ -80,7 +80,7 @@ namespace AldaRia.Utils
                 // The HResult values are compared as raw numbers; both are mapped to setting
                 // texts, and any other failure shows the inner message or the "must be saved"
                 // text.
-                if (e.HResult == -2146233088) // file is inuse
+                if (e.HResult == -2147024864) // file is inuse (sharing violation)
                 {
                     errorMsg = ThisAddIn.settings.settingsData.txtFileIsInUseError;
                 }
@@ -116,7 +116,7 @@ namespace AldaRia.Utils
                     Globals.ThisAddIn.Application.Documents.Open(pathforOut);
                     Globals.ThisAddIn.Application.Documents.Open(filenameout);
                 }
-
+                File.Delete(tempPath);
             }
             catch (System.Exception e)
             {

@@ -88,6 +88,7 @@ namespace AldaRia.Utils
                 int timeout = 1000; // 1 seconds                  
                 PingOptions pingOptions = new PingOptions();
                 PingReply reply = myPing.Send(host, timeout, buffer, pingOptions);
+                myPing.Dispose();
                 // A host that blocks ping is reported as down even if the service works.
                 return (reply.Status == IPStatus.Success);
             }
