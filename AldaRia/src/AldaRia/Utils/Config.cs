@@ -23,7 +23,7 @@ namespace AldaRia.Utils
             
             this.configFile = configFile;
 
-            if (!File.Exists((String)configFile))
+            if (!File.Exists(configFile))
             {
 
                 configData = new ConfigData();
@@ -49,7 +49,7 @@ namespace AldaRia.Utils
             }
             else
             {
-                configData = JsonConvert.DeserializeObject<ConfigData>(File.ReadAllText((String)configFile));
+                configData = JsonConvert.DeserializeObject<ConfigData>(File.ReadAllText(configFile));
             }
             if (ThisAddIn.build_version == Build_version.GALBEMEX)
             {

@@ -23,7 +23,7 @@ namespace AldaRia.Utils
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             // The callback is set on a handler that the static client does not use.
-            handler.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)((a, b, c, d) => d == SslPolicyErrors.None);
+            handler.ServerCertificateValidationCallback = (a, b, c, d) => d == SslPolicyErrors.None;
 
             try
             {

@@ -237,10 +237,10 @@ namespace AldaRia.Utils
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             // The callback is set on the static handler, but the client created below does not use
             // that handler.
-            handler.ServerCertificateValidationCallback = (RemoteCertificateValidationCallback)((a, b, c, d) => d == SslPolicyErrors.None);
+            handler.ServerCertificateValidationCallback = (a, b, c, d) => d == SslPolicyErrors.None;
             // The file stream is opened before the try, so a missing or locked file throws to the
             // caller instead of returning null.
-            HttpContent httpContent = (HttpContent)new StreamContent((Stream)System.IO.File.Open(filename, FileMode.Open, FileAccess.Read));
+            HttpContent httpContent = new StreamContent(System.IO.File.Open(filename, FileMode.Open, FileAccess.Read));
             client = new HttpClient();
             MultipartFormDataContent formData = new MultipartFormDataContent();
             HttpResponseMessage response;
@@ -248,7 +248,7 @@ namespace AldaRia.Utils
             {
                 // The multipart part is named "file" and gets the file name without its extension.
                 formData.Add(httpContent, "file", System.IO.Path.GetFileNameWithoutExtension(filename));
-                response = await client.PostAsync(url, (HttpContent)formData).ConfigureAwait(false);
+                response = await client.PostAsync(url, formData).ConfigureAwait(false);
                 // Closes the file, as .NET Framework's HttpClient does after sending; Mono's keeps
                 // it open, and the file could not be opened again.
                 formData.Dispose();
@@ -256,14 +256,14 @@ namespace AldaRia.Utils
                 {
                     // Content is logged as an object, so this shows its type, not the response
                     // body.
-                    ThisAddIn.logger.Error(string.Format("Error: ReasonPhrase:{0},  StatusCode:{1}\nContent:{2}", (object)response.ReasonPhrase, (object)response.StatusCode, (object)response.Content));
-                    return (Stream)null;
+                    ThisAddIn.logger.Error(string.Format("Error: ReasonPhrase:{0},  StatusCode:{1}\nContent:{2}", response.ReasonPhrase, response.StatusCode, response.Content));
+                    return null;
                 }
             }
             catch (Exception ex)
             {
-                ThisAddIn.logger.Debug(string.Format("Exception: Message{0}\n Inner:{1}", (object)ex.Message, (object)ex.InnerException));
-                return (Stream)null;
+                ThisAddIn.logger.Debug(string.Format("Exception: Message{0}\n Inner:{1}", ex.Message, ex.InnerException));
+                return null;
             }
             return await response.Content.ReadAsStreamAsync().ConfigureAwait(false);
         }

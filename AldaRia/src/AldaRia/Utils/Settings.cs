@@ -18,7 +18,7 @@ namespace AldaRia.Utils
         public Settings(string configFile)
         {
             settingFiles = configFile;
-            settingsData = JsonConvert.DeserializeObject<SettingsData>(File.ReadAllText((String)configFile));
+            settingsData = JsonConvert.DeserializeObject<SettingsData>(File.ReadAllText(configFile));
             settingsData.char_end_of_paragraph_pattern = convert_string_to_char_array(settingsData.end_of_paragraph_pattern);
             settingsData.char_end_of_sentence_pattern = convert_string_to_char_array(settingsData.end_of_sentence_pattern);
             settingsData.char_special_chars_pattern = convert_string_to_char_array(settingsData.special_chars_pattern);
