@@ -154,7 +154,6 @@ namespace AldaRia.Ribbon
         /// <param name="r">The r.</param>
         public void setBokmaalTextRtf(Microsoft.Office.Interop.Word.Range r)
         {
-            string[] result = r.Text.Split(' ');
             r.Copy();
             // Unlike setBokmaalTextPaste, this replaces the whole box content with the copied RTF.
             txtBokmaal.Rtf = Clipboard.GetText(TextDataFormat.Rtf);
@@ -459,7 +458,7 @@ namespace AldaRia.Ribbon
             // groupBox1.Top and the button. With Height 1012: button Top is 982, Height_1 is (982
             // - 49) / 2 - 5 = 461, and groupBox2.Top is 510.
             int bottom = this.Height;
-            btnOversett.Top = bottom - 30; ;
+            btnOversett.Top = bottom - 30;
             labActivated.Top = bottom - 30;
             picOffOn.Top = bottom - 34;
             picOffOn.Left = groupBox2.Right - 32;

@@ -45,8 +45,7 @@ namespace AldaRia.Utils
                 }
                 else
                 {
-                    string respJson = Apyt.responseData.translatedText;
-                    trReq.respJson = respJson;
+                    trReq.respJson = Apyt.responseData.translatedText;
                 }
             } catch (HttpRequestException e)
             {

@@ -57,7 +57,7 @@ namespace AldaRia.Utils
 
             // The active document is sent through a temporary copy, so the file held open by Word
             // is never read directly.
-            string tempPath = System.IO.Path.GetTempPath() + System.Guid.NewGuid().ToString() + ".docx"; ;
+            string tempPath = System.IO.Path.GetTempPath() + System.Guid.NewGuid().ToString() + ".docx";
             string pathforOut = application.ActiveDocument.FullName;
             string dir = System.IO.Path.GetDirectoryName(pathforOut);
             // Only the ".docx" extension at the end of the name is replaced.

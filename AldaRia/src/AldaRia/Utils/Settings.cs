@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using AldaRia.Data;
 using System;
 using System.Windows.Forms;
-using Newtonsoft.Json;
 using System.IO;
 
 namespace AldaRia.Utils
