@@ -213,15 +213,15 @@ namespace AldaRia.Ribbon
         /// <summary>
         /// Sets the nynorsk text.
         /// </summary>
-        /// <param name="nb">The nb.</param>
-        public void setNynorskText(List<TextAndLinks> nb)
+        /// <param name="nn">The nn.</param>
+        public void setNynorskText(List<TextAndLinks> nn)
         {
             // Rebuilds the translation pane from the sentence list. Each sentence keeps its own
             // colour and protection and is followed by a protected white "¦" marker, so the user
             // cannot delete the markers while editing.
             txtNynorsk.Rtf = "";
 
-            foreach (TextAndLinks textandlink in nb)
+            foreach (TextAndLinks textandlink in nn)
             {
                 txtNynorsk.SelectionStart = txtNynorsk.TextLength;
                 txtNynorsk.SelectionLength = 0;
@@ -239,7 +239,7 @@ namespace AldaRia.Ribbon
             btnOversett.Enabled = true;
             // Kept so that oversett_Click can put back this exact translation when the sentence
             // count check fails.
-            nn_save = nb;
+            nn_save = nn;
             // Must come after the appends, because every AppendText raises txtNynorsk_TextChanged,
             // which sets this flag to true.
             ThisAddIn.nnTextManuelChanged = false;
@@ -635,9 +635,9 @@ namespace AldaRia.Ribbon
             // pattern holds '.' and '?', then "Hei. Kor er du?" gives three parts ("Hei", " Kor er
             // du", ""). Whether the tooltip is active is also the signal that oversett_Click
             // reads.
-            string[] apques_s_t = txtBokmaal.Text.Split(ThisAddIn.settings.settingsData.char_end_of_sentence_pattern);
-            string[] apques_s_tn = txtNynorsk.Text.Split(ThisAddIn.settings.settingsData.char_end_of_sentence_pattern);
-            if (apques_s_t.Length != apques_s_tn.Length)
+            string[] bokmaal_sentences = txtBokmaal.Text.Split(ThisAddIn.settings.settingsData.char_end_of_sentence_pattern);
+            string[] nynorsk_sentences = txtNynorsk.Text.Split(ThisAddIn.settings.settingsData.char_end_of_sentence_pattern);
+            if (bokmaal_sentences.Length != nynorsk_sentences.Length)
             {
                 toolTip1.Active = true;
                 // The settings text holds a literal backslash followed by "r". This is turned into

@@ -30,11 +30,11 @@ namespace AldaRia.Ribbon
             foreach (TextAndLinks sentence in tal)
             {
                 ThisAddIn.logger.Debug("nb_sentence:<" + sentence.nb_sentence + "> ,start:" + sentence.start.ToString() + " ,end:" + sentence.end.ToString() + " ,type:" + sentence.type.ToString());
-                var sentence_ndarr = sentence.nb_sentence.Split(delimeters);
+                var sentence_nbarr = sentence.nb_sentence.Split(delimeters);
                 var sentence_nnarr = sentence.nn_sentence.Split(delimeters);
                 // Parts that are empty or only whitespace are removed, so the indexes of the two
                 // arrays count only real sentences.
-                sentence_ndarr = sentence_ndarr.Where((w) => !string.IsNullOrEmpty(w.Trim())).ToArray();
+                sentence_nbarr = sentence_nbarr.Where((w) => !string.IsNullOrEmpty(w.Trim())).ToArray();
                 sentence_nnarr = sentence_nnarr.Where((w) => !string.IsNullOrEmpty(w.Trim())).ToArray();
 
                 var snr_len = 0;
@@ -43,29 +43,29 @@ namespace AldaRia.Ribbon
                 var rng_start_nn_pos = sentence.start;
                 try
                 {
-                    for (int ix = 0; ix < sentence_ndarr.Length; ix++)
+                    for (int ix = 0; ix < sentence_nbarr.Length; ix++)
                     {
-                        var sentence_nd = sentence_ndarr[ix];
-                        // The nn parts are paired with nd parts by index, so nn_sentence must
+                        var sentence_nb = sentence_nbarr[ix];
+                        // The nn parts are paired with nb parts by index, so nn_sentence must
                         // split into at least as many non-blank parts as nb_sentence. Otherwise
                         // the exception is logged, and the rest of this entry is dropped while
                         // sentences already added stay.
                         var sentence_nn = sentence_nnarr[ix];
-                        if (sentence_nd != "\r")
+                        if (sentence_nb != "\r")
                         {
                             // A trailing "\r" is appended because mySplit emits a word only when a
                             // split character follows it; the last word would otherwise be lost if
                             // "\r" is in the split pattern.
-                            String ndstr = sentence_nd.Trim() + "\r";
+                            String nbstr = sentence_nb.Trim() + "\r";
                             String nnstr = sentence_nn.Trim() + "\r";
-                            var tws_nd = mySplit(ndstr, rng_start_pos, ref snr_len);
+                            var tws_nb = mySplit(nbstr, rng_start_pos, ref snr_len);
                             var tws_nn = mySplit(nnstr, rng_start_nn_pos, ref snr_len_nn);
                             var se = new TextSentence();
                             se.type = sentence.type;
                             se.start_pos = rng_start_pos;
                             se.end_pos = rng_start_pos + snr_len;
 
-                            se.bm_words = tws_nd;
+                            se.bm_words = tws_nb;
                             se.nn_words = tws_nn;
                             ts.Add(se);
                             rng_start_pos = se.end_pos;

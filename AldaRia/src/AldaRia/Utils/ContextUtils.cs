@@ -37,7 +37,7 @@ namespace AldaRia.Utils
             string anytext = range.Text;
 
             String result = "";
-            string BMtext = "";
+            string NNtext = "";
             bool contains_link = false;
             List<TextAndLinks> tal = null;
 
@@ -66,26 +66,26 @@ namespace AldaRia.Utils
 
                         // A trailing newline is added to each request and newlines in the reply
                         // are turned into spaces; an empty reply falls back to the source text.
-                        BMtext = api.TranslateRequestNNAsync(tal[i].nb_sentence + "\n").Result.respJson.Replace("\n", " ");
+                        NNtext = api.TranslateRequestNNAsync(tal[i].nb_sentence + "\n").Result.respJson.Replace("\n", " ");
 
-                        if (BMtext.Trim() == "")
+                        if (NNtext.Trim() == "")
                         {
-                            BMtext = tal[i].nb_sentence;
+                            NNtext = tal[i].nb_sentence;
                         }
-                        result += BMtext;
+                        result += NNtext;
                     }
                     else
                     {
-                        BMtext = tal[i].nb_sentence;
-                        result += BMtext;
+                        NNtext = tal[i].nb_sentence;
+                        result += NNtext;
                     }
                     tal[i].nb_sentence = tal[i].nb_sentence.Replace("\r", "");
-                    tal[i] = new TextAndLinks(tal[i].nb_sentence, tal[i].type, tal[i].start, tal[i].end, BMtext);
+                    tal[i] = new TextAndLinks(tal[i].nb_sentence, tal[i].type, tal[i].start, tal[i].end, NNtext);
                 }
       
                 // Only the last piece's translation is logged and checked here.
-                ThisAddIn.logger.Information("responce Text:<" + BMtext + ">");
-                if (BMtext != null && BMtext.Length > 0)
+                ThisAddIn.logger.Information("responce Text:<" + NNtext + ">");
+                if (NNtext != null && NNtext.Length > 0)
                 {
                     ThisAddIn.activeOversettPane.setNynorskText(tal);
                 }
@@ -106,7 +106,7 @@ namespace AldaRia.Utils
                  glob_tal = tal;
                  // resultTxt holds only the last piece's translation, while requestTxt holds the
                  // whole source text.
-                 resultTxt = BMtext;
+                 resultTxt = NNtext;
                  requestTxt = anytext;
             }
         }
