@@ -77,8 +77,16 @@ namespace WordHost
             }
         }
 
+        /// <summary>
+        /// Sets the selection. As in Word, an insertion point never stands after the last paragraph
+        /// mark: there it is kept at the end of the last paragraph.
+        /// </summary>
         public void Select(int start, int end)
         {
+            if (start == end && end >= text.Length)
+            {
+                start = end = text.Length - 1;
+            }
             Selected = range(start, end);
         }
 
