@@ -34,7 +34,8 @@ namespace WordHost
             view.Dock = DockStyle.Fill;
             view.ReadOnly = true;
             view.HideSelection = false;
-            view.SelectionChanged += (s, e) => app.Active.Select(view.SelectionStart, view.SelectionStart + view.SelectionLength);
+            // Mono's SelectionLength counts each line break twice; the selected text has the true length.
+            view.SelectionChanged += (s, e) => app.Active.Select(view.SelectionStart, view.SelectionStart + view.SelectedText.Length);
             Controls.Add(view);
 
             // VSTO asks for the ribbon before it raises Startup; Office loads the ribbon's XML after.
